@@ -1,0 +1,154 @@
+using BookShopOnline.Model;
+using BookShopOnline.SQLServerDal;
+using NUnit.Framework;
+using System.Collections.Generic;
+using System.Data;
+namespace BookShopOnline.TestClass
+{
+    [TestFixture]
+    public class TestShoppingCartDal
+    {
+        [Test]
+        public void TestInsertShoppingCart()
+        {
+            ShoppingCart shoppingCart= new ShoppingCart();
+            shoppingCart.BookID = 1;
+            // TestSelectShoppingCartByCartGuid expects exactly two rows under this GUID. Only this
+            // test (book 1) and TestInsertShoppingCart2 (book 2) write to it, so running either
+            // one again breaks that count.
+            shoppingCart.CartGuid = "sadfsdfs9-23423-23423";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i=cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i>0);
+        }
+        [Test]
+        public void TestInsertShoppingCart2()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 2;
+            shoppingCart.CartGuid = "sadfsdfs9-23423-23423";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+
+        [Test]
+        public void TestInsertShoppingCart3()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 5;
+            // TestInsertShoppingCart4 adds the same book under the same GUID. It still asserts a
+            // positive result, so the insert must either merge the duplicate or add a second row
+            // rather than fail.
+            shoppingCart.CartGuid = "33333333-333333333";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+
+        [Test]
+        public void TestInsertShoppingCart4()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 5;
+            shoppingCart.CartGuid = "33333333-333333333";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+        [Test]
+        public void TestInsertShoppingCart5()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 5;
+            shoppingCart.CartGuid = "555555555555-555555";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+        [Test]
+        public void TestInsertShoppingCart6()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 5;
+            shoppingCart.CartGuid = "6666666666666-666666";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+        [Test]
+        public void TestInsertShoppingCart7()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 4;
+            shoppingCart.CartGuid = "777777777777-7777777";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+        [Test]
+        public void TestInsertShoppingCart8()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = 5;
+            shoppingCart.CartGuid = "888888888888-8888888";
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i = cartDal.InsertShoppingCart(shoppingCart);
+            Assert.IsTrue(i > 0);
+        }
+        [Test]
+        public void TestSelectShoppingCartByCartGuid()
+        {
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            DataSet dataSet=cartDal.SelectShoppingCartByCartGuid("sadfsdfs9-23423-23423");
+            // This count of 2 only holds when the database contains exactly the two rows from the
+            // first two insert tests. Running them again or in other combinations changes it.
+            Assert.IsTrue(dataSet.Tables[0].Rows.Count==2);
+        }
+        [Test]
+        public void TestUpdateShoppingCart()
+        {
+            IList<ShoppingCart> cartList =new List<ShoppingCart>();
+            ShoppingCart shoppCart=new ShoppingCart();
+            // CartIDs 23 and 24 must already exist. The assertion expects one affected row per
+            // list item, so two items give 2.
+            shoppCart.CartID = 23;
+            shoppCart.Quatity = 10;
+            cartList.Add(shoppCart);
+
+            ShoppingCart shoppCart2 = new ShoppingCart();
+            shoppCart2.CartID= 24;
+            shoppCart2.Quatity = 10;
+            cartList.Add(shoppCart2);
+
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            int i=cartDal.UpdateShoppingCart(cartList);
+            Assert.IsTrue(i==2);           
+        }
+        [Test]
+        public void TestDeleteShoppingCartByCartID()
+        {
+            ShoppingCartDal cart = new ShoppingCartDal();
+            // Cart row 25 must exist. Once deleted, a second run returns 0 and fails.
+            int i=cart.DeleteShoppingCartByCartID(25);
+            Assert.IsTrue(i>0);
+        }
+        [Test]
+        public void DeleteShoppingCartByCartGuid()
+        {
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            // This passes only if some cart row carries the all-zero GUID. None of the insert
+            // tests in this file use it.
+            int i=cartDal.DeleteShoppingCartByCartGuid("00000000-0000-0000-0000-000000000000");
+            Assert.IsTrue(i>0);
+        }
+    }
+}
