@@ -5,7 +5,7 @@ namespace BookShopOnline.WebConfig
     /// <summary>
     /// 本类主要用于存放配置参数。
     /// </summary>
-    public class Config
+    public partial class Config
     {
        /// <summary>
        /// All fields are set together the first time any member of this class is used, and stay

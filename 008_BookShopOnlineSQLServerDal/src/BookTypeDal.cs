@@ -12,11 +12,21 @@ namespace BookShopOnline.SQLServerDal
     public class BookTypeDal : IBookType
     {
         /// <summary>
-        /// Does nothing with the given book type.
+        /// Adds the book type; its BookTypeID is given by the database.
         /// </summary>
         public void InsertBookType(BookType bookType)
         {
+            string sql = "insert into [BookType]([BookTypeName],[ParentID],[OrderBy]) values(@BookTypeName,@ParentID,@OrderBy)";
+            SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, Parameters(bookType));
+        }
 
+        private static SqlParameter[] Parameters(BookType bookType)
+        {
+            return new SqlParameter[] {
+                new SqlParameter("@BookTypeID", bookType.BookTypeID),
+                new SqlParameter("@BookTypeName", bookType.BookTypeName),
+                new SqlParameter("@ParentID", bookType.ParentID),
+                new SqlParameter("@OrderBy", bookType.OrderBy) };
         }
 
         public IList<BookType> SelectRootBookType()
@@ -69,20 +79,23 @@ namespace BookShopOnline.SQLServerDal
         }
 
         /// <summary>
-        /// Always returns 0 and changes nothing.
+        /// Changes the name, parent and order of the book type with that BookTypeID and returns the
+        /// rows changed.
         /// </summary>
         public int UpdateBookType(BookType bookType)
         {
-            int result = 0;
+            string sql = "update [BookType] set [BookTypeName]=@BookTypeName,[ParentID]=@ParentID,[OrderBy]=@OrderBy where [BookTypeID]=@BookTypeID";
+            int result = SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, Parameters(bookType));
             return result;
         }
 
         /// <summary>
-        /// Always returns 0 and deletes nothing.
+        /// Deletes the book type and returns the rows deleted.
         /// </summary>
         public int DeleteBookType(int bookTypeID)
         {
-            int result = 0;
+            string sql = "delete from [BookType] where [BookTypeID]=@BookTypeID";
+            int result = SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, new SqlParameter("@BookTypeID", bookTypeID));
             return result;
         }
     }

@@ -1,0 +1,22 @@
+using BookShopOnline.DalFactory;
+using BookShopOnline.SQLServerDal;
+using NUnit.Framework;
+namespace BookShopOnline.TestClass
+{
+    [TestFixture]
+    public class TestDataAccess
+    {
+        /// <summary>
+        /// WebDal names BookShopOnline.SQLServerDal, so each object comes from that layer.
+        /// </summary>
+        [Test]
+        public void TestCreate()
+        {
+            Assert.IsInstanceOf<SampleDal>(DataAccess.CreateSample());
+            Assert.IsInstanceOf<BookTypeDal>(DataAccess.CreateBookType());
+            Assert.IsInstanceOf<PortTypeDal>(DataAccess.CreatePortType());
+            Assert.IsInstanceOf<PayTypeDal>(DataAccess.CreatePayType());
+            Assert.IsInstanceOf<AdsImgDal>(DataAccess.CreateAdsImg());
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using BookShopOnline.IDal;
+
+namespace BookShopOnline.SQLServerDal
+{
+    public class AdsImgDal : IAdsImg
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace BookShopOnline.IDal
+{
+    public interface IBookType
+    {
+    }
+}

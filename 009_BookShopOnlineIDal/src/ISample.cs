@@ -1,0 +1,9 @@
+using BookShopOnline.Model;
+
+namespace BookShopOnline.IDal
+{
+    public interface ISample
+    {
+        void Add(Sample sample);
+    }
+}
