@@ -8,3 +8,17 @@ INSERT INTO [BookType]([BookTypeID],[BookTypeName],[ParentID],[OrderBy]) VALUES
     (86, N'小说', 5, 1)
 SET IDENTITY_INSERT [BookType] OFF
 GO
+SET IDENTITY_INSERT [Book] ON
+INSERT INTO [Book]([BookID],[BookName],[BookTypeID],[OriginalPrice],[SellPrice],[SoldCount],[VisitedCount],[SellOff],[DatePressed],[DateAdded]) VALUES
+    (1, N'C# test 入门', 9, 50, 40, 12, 300, 0.8, '2007-05-01', '2008-01-10'),
+    (2, N'SQL Server 2005', 85, 60, 54, 30, 120, 0.9, '2006-03-01', '2008-02-11'),
+    (3, N'数据库系统概论', 85, 40, 36, 7, 80, 0.9, '2005-09-01', '2008-03-12'),
+    (4, N'数据库设计', 85, 45, 31.5, 3, 95, 0.7, '2007-11-01', '2008-04-13'),
+    (5, N'Oracle 管理', 85, 80, 64, 18, 40, 0.8, '2008-01-01', '2008-05-14'),
+    (6, N'MySQL test 实战', 85, 55, 55, 22, 60, 1, '2008-06-01', '2008-06-15'),
+    (7, N'红楼梦', 86, 35, 28, 90, 500, 0.8, '1982-03-01', '2008-01-20'),
+    (8, N'算法导论', 9, 85, 76.5, 9, 210, 0.9, '2006-09-01', '2008-07-01'),
+    (9, N'围城', 86, 20, 18, 40, 150, 0.9, '1991-02-01', '2008-02-25'),
+    (10, N'代码大全', 9, 100, 80, 15, 260, 0.8, '2006-03-01', '2008-08-01')
+SET IDENTITY_INSERT [Book] OFF
+GO

@@ -20,3 +20,18 @@ CREATE PROCEDURE [Book_Selects_With_Parent]
 AS
 SELECT [BookTypeID],[BookTypeName],[ParentID],[OrderBy] FROM [BookType] WHERE [ParentID]=@ParentID ORDER BY [OrderBy]
 GO
+CREATE TABLE [Book] (
+    [BookID] int IDENTITY(1,1) PRIMARY KEY,
+    [BookName] nvarchar(100) NOT NULL,
+    [BookTypeID] int NOT NULL,
+    [BookImg] nvarchar(200) NULL,
+    [OriginalPrice] money NOT NULL,
+    [SellPrice] money NOT NULL,
+    [Description] nvarchar(2000) NULL,
+    [SoldCount] int NOT NULL DEFAULT 0,
+    [VisitedCount] int NOT NULL DEFAULT 0,
+    [SellOff] decimal(3,2) NOT NULL DEFAULT 1,
+    [DatePressed] datetime NULL,
+    [DateAdded] datetime NOT NULL
+)
+GO

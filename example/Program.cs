@@ -1,11 +1,13 @@
 using System;
+using System.Data;
 using BookShopOnline.Bll;
 using BookShopOnline.Model;
 
 namespace BookShopOnline.Example
 {
     /// <summary>
-    /// Lists the shop's categories as its pages would: each root category, then its children.
+    /// Lists the shop's categories as its pages would: each root category, then its children,
+    /// then a page of books.
     /// </summary>
     public class Program
     {
@@ -19,6 +21,14 @@ namespace BookShopOnline.Example
                 {
                     Console.WriteLine("    " + child.BookTypeID + " " + child.BookTypeName);
                 }
+            }
+
+            int sumPage = 0;
+            DataSet books = new BookBll().SelectBookByBookTypeIDListByPageBySellPrice("1", 1, true, ref sumPage);
+            Console.WriteLine("Books of category 1 by price, page 1 of " + sumPage + ":");
+            foreach (DataRow book in books.Tables[0].Rows)
+            {
+                Console.WriteLine("    " + book["SellPrice"] + " " + book["BookName"]);
             }
         }
     }

@@ -2,6 +2,7 @@ using BookShopOnline.Bll;
 using BookShopOnline.Model;
 using NUnit.Framework;
 using System.Data;
+using System.Linq;
 namespace BookShopOnline.TestClass
 {
     [TestFixture]
@@ -131,6 +132,39 @@ namespace BookShopOnline.TestClass
             DataSet dataSet = new BookBll().SelectBookBySearchByPage(search, bookTypeID, cur, orderBy, isAsc, ref sumPage);
             Assert.IsTrue(dataSet.Tables[0].Rows.Count > 0);
             Assert.IsTrue(sumPage > 0);
+        }
+        [Test]
+        public void TestSelectBookBySearchByPageKeyword()
+        {
+            int sumPage = 0;
+            // Only books 1 (type 9) and 6 (type 85) under type 1 hold "test", by price ascending.
+            DataSet dataSet = new BookBll().SelectBookBySearchByPage("test", "1", 1, "3", true, ref sumPage);
+            CollectionAssert.AreEqual(new[] { 1, 6 }, BookIDs(dataSet));
+        }
+        #endregion
+
+        #region 排序与页数
+        [Test]
+        public void TestSelectBookByPageOrder()
+        {
+            int sumPage = 0;
+            // Type 85's books by sell price, highest first: 64, 55, 54, 36, then 31.5 on page 2.
+            DataSet dataSet = new BookBll().SelectBookByBookTypeIDListByPageBySellPrice("85", 1, false, ref sumPage);
+            CollectionAssert.AreEqual(new[] { 5, 6, 2, 3 }, BookIDs(dataSet));
+        }
+        [Test]
+        public void TestSelectBookByPageSumPage()
+        {
+            int sumPage = 0;
+            // Type 85 holds five books and a page holds four (BookListPageSize), so page 2 has one.
+            DataSet dataSet = new BookBll().SelectBookByBookTypeIDListByPageBySellPrice("85", 2, false, ref sumPage);
+            Assert.AreEqual(2, sumPage);
+            CollectionAssert.AreEqual(new[] { 4 }, BookIDs(dataSet));
+        }
+
+        private static int[] BookIDs(DataSet dataSet)
+        {
+            return dataSet.Tables[0].Rows.Cast<DataRow>().Select(r => (int)r["BookID"]).ToArray();
         }
         #endregion
     }

@@ -14,6 +14,7 @@ namespace BookShopOnline.TestClass
         {
             Assert.IsInstanceOf<SampleDal>(DataAccess.CreateSample());
             Assert.IsInstanceOf<BookTypeDal>(DataAccess.CreateBookType());
+            Assert.IsInstanceOf<BookDal>(DataAccess.CreateBook());
             Assert.IsInstanceOf<PortTypeDal>(DataAccess.CreatePortType());
             Assert.IsInstanceOf<PayTypeDal>(DataAccess.CreatePayType());
             Assert.IsInstanceOf<AdsImgDal>(DataAccess.CreateAdsImg());

@@ -22,6 +22,32 @@ namespace BookShopOnline.DBHelper
         }
 
         /// <summary>
+        /// Returns the first column of the first row, or null when there is no row.
+        /// </summary>
+        public static object ExecuteScalar(string connectionString, CommandType cmdType, string cmdText, params SqlParameter[] cmdParms)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                SqlCommand cmd = PrepareCommand(conn, cmdType, cmdText, cmdParms);
+                return cmd.ExecuteScalar();
+            }
+        }
+
+        /// <summary>
+        /// Fills a DataSet with a table for each result set; a query that matches nothing gives an
+        /// empty table.
+        /// </summary>
+        public static DataSet ExecuteDataSet(string connectionString, CommandType cmdType, string cmdText, params SqlParameter[] cmdParms)
+        {
+            using (SqlConnection conn = new SqlConnection(connectionString))
+            {
+                DataSet ds = new DataSet();
+                new SqlDataAdapter(PrepareCommand(conn, cmdType, cmdText, cmdParms)).Fill(ds);
+                return ds;
+            }
+        }
+
+        /// <summary>
         /// The connection stays open while the reader is read and closes with the reader, so the
         /// caller must dispose of it.
         /// </summary>
