@@ -22,3 +22,11 @@ INSERT INTO [Book]([BookID],[BookName],[BookTypeID],[OriginalPrice],[SellPrice],
     (10, N'代码大全', 9, 100, 80, 15, 260, 0.8, '2006-03-01', '2008-08-01')
 SET IDENTITY_INSERT [Book] OFF
 GO
+SET IDENTITY_INSERT [Users] ON
+INSERT INTO [Users]([UserID],[RoleID],[UserName],[UserPwd],[RealName],[Email]) VALUES
+    (1, 1, N'user1', N'password1', N'李四', N'user1@mail.example'),
+    (5, 1, N'user5', N'password5', N'王五', N'user5@mail.example'),
+    (7, 1, N'demouser', N'demopass', N'张三', N'demouser@mail.example'),
+    (13, 1, N'user13', N'password13', N'赵六', N'user13@mail.example')
+SET IDENTITY_INSERT [Users] OFF
+GO

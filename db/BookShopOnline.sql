@@ -35,3 +35,21 @@ CREATE TABLE [Book] (
     [DateAdded] datetime NOT NULL
 )
 GO
+CREATE TABLE [Users] (
+    [UserID] int IDENTITY(1,1) PRIMARY KEY,
+    [RoleID] int NOT NULL,
+    [UserName] nvarchar(50) NOT NULL,
+    [UserPwd] nvarchar(50) NOT NULL,
+    [RealName] nvarchar(50) NULL,
+    [PostalCode] nvarchar(10) NULL,
+    [Phone] nvarchar(50) NULL,
+    [Email] nvarchar(100) NOT NULL,
+    [Address] nvarchar(200) NULL
+)
+GO
+CREATE TABLE [Favorites] (
+    [FavoritesID] int IDENTITY(1,1) PRIMARY KEY,
+    [UserID] int NOT NULL,
+    [BookID] int NOT NULL
+)
+GO

@@ -17,6 +17,8 @@ namespace BookShopOnline.TestClass
             Assert.IsInstanceOf<BookDal>(DataAccess.CreateBook());
             Assert.IsInstanceOf<PortTypeDal>(DataAccess.CreatePortType());
             Assert.IsInstanceOf<PayTypeDal>(DataAccess.CreatePayType());
+            Assert.IsInstanceOf<UserDal>(DataAccess.CreateUser());
+            Assert.IsInstanceOf<FavoritesDal>(DataAccess.CreateFavorites());
             Assert.IsInstanceOf<AdsImgDal>(DataAccess.CreateAdsImg());
         }
     }

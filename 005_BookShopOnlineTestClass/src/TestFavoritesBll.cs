@@ -24,10 +24,10 @@ namespace BookShopOnline.TestClass
         {
             Favorites favorite = new Favorites();
             favorite.BookID = 10;
-            favorite.UserID = 7;
+            favorite.UserID = 13;
+            new FavoritesBll().InsertFavorites(favorite);
             int i = new FavoritesBll().InsertFavorites(favorite);
-            // This repeats the same user and book. A duplicate favourite must give a negative
-            // result, so this test only passes after TestInsertFavorites has run.
+            // The same user and book a second time: a duplicate favourite gives a negative result.
             Assert.IsTrue(i <0);
         }
         #endregion

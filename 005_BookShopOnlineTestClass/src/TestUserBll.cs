@@ -15,21 +15,21 @@ namespace BookShopOnline.TestClass
         {
             User user = new User();
             user.RoleID =1;
-            user.UserName = "demouser";
+            user.UserName = "demouser0";
             user.UserPwd = "demopass";
             user.RealName = "张三";
             user.PostalCode = "100000";
             user.Phone = "123456789,2323423423423";
-            user.Email = "demouser@mail.example";
+            user.Email = "demouser0@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号";
-            // This succeeds only once. On later runs the name and email exist and the duplicate
-            // checks return negative codes.
+            // A new name and email with a long enough password: the user is added. This succeeds
+            // only once a database.
             int i=new UserBll().InsertUser(user);
             Assert.IsTrue(i == 1);
 
         }
         /// <summary>
-        /// 测试重复的邮箱地址
+        /// 测试重复的用户名
         /// </summary>
         [Test]
         public void TestInsertUser2()
@@ -49,7 +49,7 @@ namespace BookShopOnline.TestClass
             Assert.IsTrue(i == -2);
         }
         /// <summary>
-        /// 测试重复的密码
+        /// 测试重复的邮箱地址
         /// </summary>
         [Test]
         public void TestInsertUser3()
@@ -69,22 +69,20 @@ namespace BookShopOnline.TestClass
             Assert.IsTrue(i == -3);
         }
         /// <summary>
-        /// 测试重复的用户
+        /// 测试过短的密码
         /// </summary>
         [Test]
         public void TestInsertUser4()
         {
             User user = new User();
             user.RoleID = 1;
-            // Both name and email are new here apart from the email. This asserts -4 for the same
-            // input shape as TestInsertUser3, so the two cannot both pass against one database
-            // state.
+            // Name and email are new; the password is shorter than RegisterUserPwdMinLength (6).
             user.UserName = "demouser4";
             user.UserPwd = "12345";
             user.RealName = "张三";
             user.PostalCode = "100000";
             user.Phone = "123456789,2323423423423";
-            user.Email = "demouser@mail.example";
+            user.Email = "demouser4@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号";
             int i = new UserBll().InsertUser(user);
             Assert.IsTrue(i == -4);
@@ -98,14 +96,14 @@ namespace BookShopOnline.TestClass
             User user = new User();
             user.RoleID = 2;
             user.UserName = "admin";
-            user.UserPwd = "admin";
+            user.UserPwd = "admin888";
             user.RealName = "张三";
             user.PostalCode = "100000";
             user.Phone = "123456789,2323423423423";
             user.Email = "admin@126.com";
             user.Address = "示例省示例市示例区示例村示例205号";
-            // RoleID 2 is an administrator role. This passes only the first time, while "admin" is
-            // unused.
+            // RoleID 2 is an administrator role, and the password is as long as AdminUserPwdMinLength
+            // (8). This passes only the first time, while "admin" is unused.
             int i = new UserBll().InsertUser(user);
             Assert.IsTrue(i == 1);
         }
@@ -122,8 +120,8 @@ namespace BookShopOnline.TestClass
             user.Email = "demouser6@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号";
             int i = new UserBll().InsertUser(user);
-            // A second administrator with a new name, email and password is expected to be refused
-            // with -4.
+            // A second administrator with a new name and email is refused with -4: the password is
+            // shorter than AdminUserPwdMinLength (8).
             Assert.IsTrue(i == -4);
         }
         #endregion
@@ -221,7 +219,8 @@ namespace BookShopOnline.TestClass
             user.RealName = "张三2";
             user.PostalCode = "100002";
             user.Phone = "123456789,2323423423422";
-            user.Email = "demouser2@mail.example";
+            // User 13 has this email already, so the change is refused with -1.
+            user.Email = "user13@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号2";
             string email = "demouser@mail.example";
             int i = new UserBll().UpdateUser(user, email);
@@ -231,15 +230,14 @@ namespace BookShopOnline.TestClass
         public void TestUpdateUser3()
         {
             User user = new User();
-            user.UserID = 7;
+            user.UserID = 1;
             user.RealName = "张三2";
             user.PostalCode = "100002";
             user.Phone = "123456789,2323423423422";
-            // Changing to an unused email succeeds. After this runs, user 7's email is no longer
-            // the one the other tests assume.
+            // Changing to an unused email succeeds. It is user 1's, whose email no other test names.
             user.Email = "demouser118@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号2";
-            string email = "demouser@mail.example";
+            string email = "user1@mail.example";
             int i = new UserBll().UpdateUser(user, email);
             Assert.IsTrue(i>0);
         }
