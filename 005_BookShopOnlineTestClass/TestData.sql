@@ -30,3 +30,30 @@ INSERT INTO [Users]([UserID],[RoleID],[UserName],[UserPwd],[RealName],[Email]) V
     (13, 1, N'user13', N'password13', N'赵六', N'user13@mail.example')
 SET IDENTITY_INSERT [Users] OFF
 GO
+SET IDENTITY_INSERT [ShoppingCart] ON
+INSERT INTO [ShoppingCart]([CartID],[CartGuid],[BookID],[Quatity]) VALUES
+    (21, N'sadfsdfs9-23423-23423', 1, 1),
+    (22, N'sadfsdfs9-23423-23423', 2, 1),
+    (23, N'23232323-232323232', 4, 1),
+    (24, N'23232323-232323232', 5, 2),
+    (25, N'25252525-252525252', 9, 1),
+    (26, N'00000000-0000-0000-0000-000000000000', 10, 1)
+SET IDENTITY_INSERT [ShoppingCart] OFF
+GO
+INSERT INTO [Orders]([OrderID],[UserID],[StaticID],[OrderDate],[TipID],[PayTypeID],[PortTypeID],[ReceiverName]) VALUES
+    (N'200882021301862736', 1, 0, '2008-08-20 21:30:18', 1, 1, 1, N'李四'),
+    (N'2008820213741718836', 1, 0, '2008-08-20 21:37:41', 1, 1, 1, N'李四'),
+    (N'2008822122538984185', 5, 0, '2008-08-22 12:25:38', 1, 1, 1, N'王五'),
+    (N'200882022556109636', 1, 0, '2008-08-20 22:55:06', 1, 1, 1, N'李四')
+GO
+-- Order 200882021301862736 comes to 2 * 54 + 40 = 148.
+INSERT INTO [OrderDetail]([OrderID],[BookID],[Quatity]) VALUES
+    (N'200882021301862736', 2, 2),
+    (N'200882021301862736', 1, 1),
+    (N'2008820213741718836', 3, 1),
+    (N'2008822122538984185', 7, 1),
+    (N'200882022556109636', 8, 1)
+GO
+INSERT INTO [Order_OrderStatic]([OrderID],[StaticID],[YesOrNo])
+    SELECT [Orders].[OrderID], [OrderStatic].[StaticID], 0 FROM [Orders] CROSS JOIN [OrderStatic]
+GO

@@ -53,3 +53,51 @@ CREATE TABLE [Favorites] (
     [BookID] int NOT NULL
 )
 GO
+CREATE TABLE [ShoppingCart] (
+    [CartID] int IDENTITY(1,1) PRIMARY KEY,
+    [CartGuid] nvarchar(50) NOT NULL,
+    [BookID] int NOT NULL,
+    [Quatity] int NOT NULL
+)
+GO
+CREATE TABLE [Orders] (
+    [OrderID] nvarchar(50) NOT NULL PRIMARY KEY,
+    [UserID] int NOT NULL,
+    [StaticID] int NULL,
+    [OrderDate] datetime NOT NULL,
+    [ShipDate] datetime NULL,
+    [TipID] int NULL,
+    [PayTypeID] int NULL,
+    [PortTypeID] int NULL,
+    [ReceiverName] nvarchar(50) NULL,
+    [ReceiverAddress] nvarchar(200) NULL,
+    [ReceiverPhone] nvarchar(50) NULL,
+    [ReceiverPostalCode] nvarchar(10) NULL
+)
+GO
+CREATE TABLE [OrderDetail] (
+    [OrderDetailID] bigint IDENTITY(1,1) PRIMARY KEY,
+    [OrderID] nvarchar(50) NOT NULL,
+    [BookID] int NOT NULL,
+    [Quatity] int NOT NULL
+)
+GO
+CREATE TABLE [OrderStatic] (
+    [StaticID] int NOT NULL PRIMARY KEY,
+    [StaticName] nvarchar(50) NOT NULL,
+    [OrderBy] int NOT NULL
+)
+GO
+CREATE TABLE [Order_OrderStatic] (
+    [OrderID] nvarchar(50) NOT NULL,
+    [StaticID] int NOT NULL,
+    [YesOrNo] bit NOT NULL,
+    PRIMARY KEY ([OrderID], [StaticID])
+)
+GO
+INSERT INTO [OrderStatic]([StaticID],[StaticName],[OrderBy]) VALUES
+    (1, N'已付款', 1),
+    (2, N'已配货', 2),
+    (3, N'已发货', 3),
+    (4, N'已收货', 4)
+GO

@@ -15,6 +15,9 @@ namespace BookShopOnline.TestClass
             Assert.IsInstanceOf<SampleDal>(DataAccess.CreateSample());
             Assert.IsInstanceOf<BookTypeDal>(DataAccess.CreateBookType());
             Assert.IsInstanceOf<BookDal>(DataAccess.CreateBook());
+            Assert.IsInstanceOf<ShoppingCartDal>(DataAccess.CreateShoppingCart());
+            Assert.IsInstanceOf<OrdersDal>(DataAccess.CreateOrders());
+            Assert.IsInstanceOf<OrderDetailDal>(DataAccess.CreateOrdeDetail());
             Assert.IsInstanceOf<PortTypeDal>(DataAccess.CreatePortType());
             Assert.IsInstanceOf<PayTypeDal>(DataAccess.CreatePayType());
             Assert.IsInstanceOf<UserDal>(DataAccess.CreateUser());

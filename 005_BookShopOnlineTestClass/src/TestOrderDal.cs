@@ -10,9 +10,8 @@ namespace BookShopOnline.TestClass
         [Test]
         public void TestInsertOrders()
         {
-            // This test needs rows already present in the database under this cart GUID, such as
-            // the ones added by the cart insert tests. The resulting DataSet is passed straight to
-            // InsertOrders.
+            // The test rows hold two books under this cart GUID. The resulting DataSet is passed
+            // straight to InsertOrders.
             Orders orders = new Orders();
             orders.TipID = 1;
             orders.PayTypeID = 1;
@@ -28,10 +27,11 @@ namespace BookShopOnline.TestClass
             DataSet cartSet = cartDal.SelectShoppingCartByCartGuid(cartGuid);
 
             OrdersDal ordersDal = new OrdersDal();
-            // The test only checks that an order ID string came back. It does not check that any
-            // rows were written.
+            // The order has a line for each cart row and a status row for each OrderStatic.
             string orderID=ordersDal.InsertOrders(orders,cartSet);
             Assert.IsNotNull(orderID);
+            Assert.AreEqual(cartSet.Tables[0].Rows.Count, new OrderDetailDal().SelectOrderDetailByOrderID(orderID).Tables[0].Rows.Count);
+            Assert.AreEqual(4, ordersDal.SelectOrderStaticByOrderID(orderID).Tables[0].Rows.Count);
         }
         [Test]
         public void TestSelectOrdersByOrderID()

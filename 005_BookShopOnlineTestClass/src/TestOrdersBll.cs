@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Linq;
 using BookShopOnline.Bll;
 using BookShopOnline.Model;
 using NUnit.Framework;
@@ -17,6 +18,15 @@ namespace BookShopOnline.TestClass
             // can be paid twice.
             bool b =new OrdersBll().PayForOrders(1,"200882021301862736",300M);
             Assert.IsTrue(b);
+            // The first status, paid, is reached.
+            Assert.AreEqual(true, new OrdersBll().SelectOrderStaticByOrderID("200882021301862736").Tables[0].Rows[0]["YesOrNo"]);
+        }
+        [Test]
+        public void TestPayForOrdersRefused()
+        {
+            // The order comes to 148 and is user 1's: less money, or another user, is refused.
+            Assert.IsFalse(new OrdersBll().PayForOrders(1, "200882021301862736", 147.99M));
+            Assert.IsFalse(new OrdersBll().PayForOrders(5, "200882021301862736", 300M));
         }
         [Test]
         public void TestPayForOrders2()
@@ -203,10 +213,12 @@ namespace BookShopOnline.TestClass
             orderStatic4.YesOrNo = false;
             orderStaicList.Add(orderStatic4);
 
-            // Statuses 1–3 are set and 4 is cleared on another order. The 6 is passed unexplained
-            // alongside the order and status list.
+            // Statuses 1–3 are set and 4 is cleared on another order, whose TipID becomes 6.
             bool ok=new OrdersBll().UpdateOrderStaicAndTip("2008822122538984185", orderStaicList, 6);
             Assert.IsTrue(ok);
+            DataTable statics = new OrdersBll().SelectOrderStaticByOrderID("2008822122538984185").Tables[0];
+            CollectionAssert.AreEqual(new[] { true, true, true, false }, statics.Rows.Cast<DataRow>().Select(r => (bool)r["YesOrNo"]));
+            Assert.AreEqual(6, new OrdersBll().SelectOrdersByUserID(5).Tables[0].Rows[0]["TipID"]);
 
         }
         #endregion

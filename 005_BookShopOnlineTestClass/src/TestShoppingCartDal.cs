@@ -12,10 +12,9 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart()
         {
             ShoppingCart shoppingCart= new ShoppingCart();
-            shoppingCart.BookID = 1;
-            // TestSelectShoppingCartByCartGuid expects exactly two rows under this GUID. Only this
-            // test (book 1) and TestInsertShoppingCart2 (book 2) write to it, so running either
-            // one again breaks that count.
+            shoppingCart.BookID = "1";
+            // The test rows hold books 1 and 2 under this GUID, so this and TestInsertShoppingCart2
+            // add to those rows, and TestSelectShoppingCartByCartGuid still finds two.
             shoppingCart.CartGuid = "sadfsdfs9-23423-23423";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -26,7 +25,7 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart2()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 2;
+            shoppingCart.BookID = "2";
             shoppingCart.CartGuid = "sadfsdfs9-23423-23423";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -38,10 +37,9 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart3()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 5;
-            // TestInsertShoppingCart4 adds the same book under the same GUID. It still asserts a
-            // positive result, so the insert must either merge the duplicate or add a second row
-            // rather than fail.
+            shoppingCart.BookID = "5";
+            // TestInsertShoppingCart4 adds the same book under the same GUID; whichever runs second
+            // adds to the first one's row, and both change one row.
             shoppingCart.CartGuid = "33333333-333333333";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -53,7 +51,7 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart4()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 5;
+            shoppingCart.BookID = "5";
             shoppingCart.CartGuid = "33333333-333333333";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -64,7 +62,7 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart5()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 5;
+            shoppingCart.BookID = "5";
             shoppingCart.CartGuid = "555555555555-555555";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -75,7 +73,7 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart6()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 5;
+            shoppingCart.BookID = "5";
             shoppingCart.CartGuid = "6666666666666-666666";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -86,7 +84,7 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart7()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 4;
+            shoppingCart.BookID = "4";
             shoppingCart.CartGuid = "777777777777-7777777";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -97,7 +95,7 @@ namespace BookShopOnline.TestClass
         public void TestInsertShoppingCart8()
         {
             ShoppingCart shoppingCart = new ShoppingCart();
-            shoppingCart.BookID = 5;
+            shoppingCart.BookID = "5";
             shoppingCart.CartGuid = "888888888888-8888888";
             shoppingCart.Quatity = 1;
             ShoppingCartDal cartDal = new ShoppingCartDal();
@@ -105,12 +103,26 @@ namespace BookShopOnline.TestClass
             Assert.IsTrue(i > 0);
         }
         [Test]
+        public void TestInsertShoppingCartSameBook()
+        {
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = "3";
+            shoppingCart.CartGuid = System.Guid.NewGuid().ToString();
+            shoppingCart.Quatity = 1;
+            ShoppingCartDal cartDal = new ShoppingCartDal();
+            cartDal.InsertShoppingCart(shoppingCart);
+            cartDal.InsertShoppingCart(shoppingCart);
+            // The same book twice in one cart is one row holding both quantities.
+            DataSet dataSet = cartDal.SelectShoppingCartByCartGuid(shoppingCart.CartGuid);
+            Assert.AreEqual(1, dataSet.Tables[0].Rows.Count);
+            Assert.AreEqual(2, dataSet.Tables[0].Rows[0]["Quatity"]);
+        }
+        [Test]
         public void TestSelectShoppingCartByCartGuid()
         {
             ShoppingCartDal cartDal = new ShoppingCartDal();
             DataSet dataSet=cartDal.SelectShoppingCartByCartGuid("sadfsdfs9-23423-23423");
-            // This count of 2 only holds when the database contains exactly the two rows from the
-            // first two insert tests. Running them again or in other combinations changes it.
+            // The test rows hold two books under this GUID; inserting either again adds to its row.
             Assert.IsTrue(dataSet.Tables[0].Rows.Count==2);
         }
         [Test]
@@ -145,8 +157,7 @@ namespace BookShopOnline.TestClass
         public void DeleteShoppingCartByCartGuid()
         {
             ShoppingCartDal cartDal = new ShoppingCartDal();
-            // This passes only if some cart row carries the all-zero GUID. None of the insert
-            // tests in this file use it.
+            // Cart row 26 of the test rows carries the all-zero GUID.
             int i=cartDal.DeleteShoppingCartByCartGuid("00000000-0000-0000-0000-000000000000");
             Assert.IsTrue(i>0);
         }

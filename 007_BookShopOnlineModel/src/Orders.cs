@@ -42,5 +42,47 @@ namespace BookShopOnline.Model
             get { return _ShipDate; }
             set { _ShipDate = value; }
         }
+        private int _TipID;
+        public int TipID
+        {
+            get { return _TipID; }
+            set { _TipID = value; }
+        }
+        private int _PayTypeID;
+        public int PayTypeID
+        {
+            get { return _PayTypeID; }
+            set { _PayTypeID = value; }
+        }
+        private int _PortTypeID;
+        public int PortTypeID
+        {
+            get { return _PortTypeID; }
+            set { _PortTypeID = value; }
+        }
+        private string _ReceiverName;
+        public string ReceiverName
+        {
+            get { return _ReceiverName; }
+            set { _ReceiverName = value; }
+        }
+        private string _ReceiverAddress;
+        public string ReceiverAddress
+        {
+            get { return _ReceiverAddress; }
+            set { _ReceiverAddress = value; }
+        }
+        private string _ReceiverPhone;
+        public string ReceiverPhone
+        {
+            get { return _ReceiverPhone; }
+            set { _ReceiverPhone = value; }
+        }
+        private string _ReceiverPostalCode;
+        public string ReceiverPostalCode
+        {
+            get { return _ReceiverPostalCode; }
+            set { _ReceiverPostalCode = value; }
+        }
     }
 }
