@@ -36,7 +36,7 @@ class Engine
     {
         foreach (var batch in Regex.Split(script, @"^\s*GO\s*$", RegexOptions.Multiline | RegexOptions.IgnoreCase))
         {
-            var proc = Regex.Match(batch, @"^\s*CREATE\s+PROC(?:EDURE)?\s+(?:\[?dbo\]?\.)?\[?(\w+)\]?.*?\bAS\b(.*)$",
+            var proc = Regex.Match(batch, @"^\s*CREATE\s+PROCEDURE\s+\[?(\w+)\]?.*?\bAS\b(.*)$",
                 RegexOptions.Singleline | RegexOptions.IgnoreCase);
             if (proc.Success)
                 procedures[proc.Groups[1].Value] = proc.Groups[2].Value;
@@ -104,21 +104,21 @@ class Engine
     /// <summary>Rewrites only what this project's T-SQL needs and SQLite lacks.</summary>
     static string Translate(string sql)
     {
-        sql = Regex.Replace(sql, @"^\s*SET\s+(NOCOUNT|IDENTITY_INSERT)\b.*$", "", RegexOptions.Multiline | RegexOptions.IgnoreCase);
-        sql = Regex.Replace(sql, @"\b(big)?int\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+NOT\s+NULL)?\s+PRIMARY\s+KEY",
+        sql = Regex.Replace(sql, @"^\s*SET\s+IDENTITY_INSERT\b.*$", "", RegexOptions.Multiline | RegexOptions.IgnoreCase);
+        sql = Regex.Replace(sql, @"\b(big)?int\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+PRIMARY\s+KEY",
             "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
         return Regex.Replace(sql, @"(?<![\w'])N'", "'");
     }
 
     /// <summary>
     /// The TDS type a column is sent as, from its declared type, or from SQLite's type of the first
-    /// value where it has none: I int, L bigint, B bit, M money, D datetime, F float, S nvarchar.
+    /// value where it has none: I int, B bit, M money, D datetime, F float, S nvarchar.
     /// </summary>
     static char Kind(string type)
     {
         type = type.ToLowerInvariant();
-        return type.Contains("bigint") ? 'L' : type.Contains("int") ? 'I' : type == "bit" ? 'B'
-            : type.Contains("money") || type.Contains("dec") || type.Contains("numeric") ? 'M'
+        return type.Contains("int") ? 'I' : type == "bit" ? 'B'
+            : type.Contains("money") || type.Contains("dec") ? 'M'
             : type.Contains("date") ? 'D' : type.Contains("real") || type.Contains("float") ? 'F' : 'S';
     }
 }
@@ -141,7 +141,6 @@ static class Session
                     case 0x10: response.LoginAck(); break;
                     case 0x01: engine.Run(Encoding.Unicode.GetString(request, Headers(request), request.Length - Headers(request)), new(), response, 0xFD, false); break;
                     case 0x03: Rpc(request, engine, response); break;
-                    case 0x06: response.Done(0xFD, 0x20, 0, 0); break;
                     default: response.Error("Request type " + type + " is not supported."); break;
                 }
                 Send(stream, response.ToArray());
@@ -211,51 +210,21 @@ static class Session
         int type = reader.ReadByte();
         switch (type)
         {
-            case 0x26: case 0x68: case 0x6D: case 0x6E: case 0x6F:
+            case 0x26: case 0x68: case 0x6F:
                 reader.ReadByte();
                 var b = reader.ReadBytes(reader.ReadByte());
                 if (b.Length == 0)
                     return null;
-                if (type == 0x26 || type == 0x68)
-                    return b.Length == 1 ? b[0] : b.Length == 2 ? BitConverter.ToInt16(b) : b.Length == 4 ? BitConverter.ToInt32(b) : BitConverter.ToInt64(b);
-                if (type == 0x6D)
-                    return b.Length == 4 ? BitConverter.ToSingle(b) : BitConverter.ToDouble(b);
-                if (type == 0x6E)
-                    return (b.Length == 4 ? BitConverter.ToInt32(b) : (long)BitConverter.ToInt32(b) << 32 | BitConverter.ToUInt32(b, 4)) / 10000.0;
+                if (type == 0x68)
+                    return b[0];
+                if (type == 0x26)
+                    return b.Length == 4 ? BitConverter.ToInt32(b) : BitConverter.ToInt64(b);
                 return new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b)).AddMilliseconds(BitConverter.ToUInt32(b, 4) * 10 / 3.0)
                     .ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-            case 0x6A: case 0x6C:
-                reader.ReadBytes(2);
-                byte scale = reader.ReadByte();
-                int length = reader.ReadByte();
-                if (length == 0)
-                    return null;
-                bool positive = reader.ReadByte() == 1;
-                var m = new byte[16];
-                reader.ReadBytes(length - 1).CopyTo(m, 0);
-                return (double)new decimal(BitConverter.ToInt32(m, 0), BitConverter.ToInt32(m, 4), BitConverter.ToInt32(m, 8), !positive, scale);
-            case 0xE7: case 0xEF: case 0xA7: case 0xAF: case 0x63: case 0x23:
-                bool large = type == 0x63 || type == 0x23;
-                int max = large ? reader.ReadInt32() : reader.ReadUInt16();
-                reader.ReadBytes(5);
-                byte[] data;
-                if (max == 0xFFFF && !large)
-                {
-                    if (reader.ReadInt64() == -1)
-                        return null;
-                    var plp = new MemoryStream();
-                    for (int chunk; (chunk = reader.ReadInt32()) != 0; )
-                        plp.Write(reader.ReadBytes(chunk));
-                    data = plp.ToArray();
-                }
-                else
-                {
-                    int size = large ? reader.ReadInt32() : reader.ReadUInt16();
-                    if (size == -1 || size == 0xFFFF)
-                        return null;
-                    data = reader.ReadBytes(size);
-                }
-                return type == 0xE7 || type == 0xEF || type == 0x63 ? Encoding.Unicode.GetString(data) : Encoding.Latin1.GetString(data);
+            case 0xE7:
+                reader.ReadBytes(7);
+                int size = reader.ReadUInt16();
+                return size == 0xFFFF ? null : Encoding.Unicode.GetString(reader.ReadBytes(size));
             default:
                 throw new NotSupportedException("Parameter type " + type + " is not supported.");
         }
@@ -343,7 +312,7 @@ class Tds : MemoryStream
             }
             else
             {
-                Byte("ILBMDF".IndexOf(types[i]) switch { 0 or 1 => 0x26, 2 => 0x68, 3 => 0x6E, 4 => 0x6F, _ => 0x6D });
+                Byte("IBMDF".IndexOf(types[i]) switch { 0 => 0x26, 1 => 0x68, 2 => 0x6E, 3 => 0x6F, _ => 0x6D });
                 Byte(types[i] == 'I' ? 4 : types[i] == 'B' ? 1 : 8);
             }
             ByteText(names[i]);
@@ -365,7 +334,6 @@ class Tds : MemoryStream
             switch (types[i])
             {
                 case 'I': Byte(4); Int(Convert.ToInt32(value, culture)); break;
-                case 'L': Byte(8); Write(BitConverter.GetBytes(Convert.ToInt64(value, culture))); break;
                 case 'B': Byte(1); Byte(Convert.ToInt32(value, culture) != 0 ? 1 : 0); break;
                 case 'F': Byte(8); Write(BitConverter.GetBytes(Convert.ToDouble(value, culture))); break;
                 case 'M':
