@@ -35,9 +35,7 @@ INSERT INTO [ShoppingCart]([CartID],[CartGuid],[BookID],[Quatity]) VALUES
     (21, N'sadfsdfs9-23423-23423', 1, 1),
     (22, N'sadfsdfs9-23423-23423', 2, 1),
     (23, N'23232323-232323232', 4, 1),
-    (24, N'23232323-232323232', 5, 2),
-    (25, N'25252525-252525252', 9, 1),
-    (26, N'00000000-0000-0000-0000-000000000000', 10, 1)
+    (24, N'23232323-232323232', 5, 2)
 SET IDENTITY_INSERT [ShoppingCart] OFF
 GO
 INSERT INTO [Orders]([OrderID],[UserID],[StaticID],[OrderDate],[TipID],[PayTypeID],[PortTypeID],[ReceiverName]) VALUES

@@ -15,9 +15,11 @@ namespace BookShopOnline.TestClass
             favorite.BookID = 10;
             favorite.UserID = 7;
             // User 7 must not already have book 10 as a favourite, otherwise this returns a
-            // negative value like TestInsertFavorites2.
-            int i=new FavoritesBll().InsertFavorites(favorite);
+            // negative value like TestInsertFavorites2; the row is removed again for the next run.
+            FavoritesBll favoritesBll = new FavoritesBll();
+            int i=favoritesBll.InsertFavorites(favorite);
             Assert.IsTrue(i>0);
+            favoritesBll.DeleteFavoritesByID(favoritesBll.SelectMaxID().ToString());
         }
         [Test]
         public void TestInsertFavorites2()

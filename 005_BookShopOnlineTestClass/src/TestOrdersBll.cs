@@ -51,15 +51,14 @@ namespace BookShopOnline.TestClass
         [Test]
         public void TestPayForOrders5()
         {
-            // With a null ID these also pass on the ID check alone, so they do not isolate a zero
-            // or negative amount.
-            bool b = new OrdersBll().PayForOrders(1, null, 0);
+            // A zero or negative amount is refused for the user's own order.
+            bool b = new OrdersBll().PayForOrders(1, "200882021301862736", 0);
             Assert.IsFalse(b);
         }
         [Test]
         public void TestPayForOrders6()
         {
-            bool b = new OrdersBll().PayForOrders(1, null, -10);
+            bool b = new OrdersBll().PayForOrders(1, "200882021301862736", -10);
             Assert.IsFalse(b);
         }
         [Test]

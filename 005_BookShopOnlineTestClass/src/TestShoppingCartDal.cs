@@ -149,15 +149,25 @@ namespace BookShopOnline.TestClass
         public void TestDeleteShoppingCartByCartID()
         {
             ShoppingCartDal cart = new ShoppingCartDal();
-            // Cart row 25 must exist. Once deleted, a second run returns 0 and fails.
-            int i=cart.DeleteShoppingCartByCartID(25);
+            // The row is added first and found by its new GUID, so each run deletes one.
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = "9";
+            shoppingCart.CartGuid = System.Guid.NewGuid().ToString();
+            shoppingCart.Quatity = 1;
+            cart.InsertShoppingCart(shoppingCart);
+            int i=cart.DeleteShoppingCartByCartID((int)cart.SelectShoppingCartByCartGuid(shoppingCart.CartGuid).Tables[0].Rows[0]["CartID"]);
             Assert.IsTrue(i>0);
         }
         [Test]
         public void DeleteShoppingCartByCartGuid()
         {
             ShoppingCartDal cartDal = new ShoppingCartDal();
-            // Cart row 26 of the test rows carries the all-zero GUID.
+            // The cart is filled first, so each run has a row to delete.
+            ShoppingCart shoppingCart = new ShoppingCart();
+            shoppingCart.BookID = "10";
+            shoppingCart.CartGuid = "00000000-0000-0000-0000-000000000000";
+            shoppingCart.Quatity = 1;
+            cartDal.InsertShoppingCart(shoppingCart);
             int i=cartDal.DeleteShoppingCartByCartGuid("00000000-0000-0000-0000-000000000000");
             Assert.IsTrue(i>0);
         }

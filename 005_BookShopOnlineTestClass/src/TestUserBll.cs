@@ -15,15 +15,15 @@ namespace BookShopOnline.TestClass
         {
             User user = new User();
             user.RoleID =1;
-            user.UserName = "demouser0";
+            user.UserName = "demouser" + System.Guid.NewGuid().ToString("N");
             user.UserPwd = "demopass";
             user.RealName = "张三";
             user.PostalCode = "100000";
             user.Phone = "123456789,2323423423423";
-            user.Email = "demouser0@mail.example";
+            user.Email = user.UserName + "@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号";
-            // A new name and email with a long enough password: the user is added. This succeeds
-            // only once a database.
+            // A new name and email with a long enough password: the user is added. Both are new on
+            // each run, so the test passes again on the same database.
             int i=new UserBll().InsertUser(user);
             Assert.IsTrue(i == 1);
 
@@ -95,15 +95,15 @@ namespace BookShopOnline.TestClass
         {
             User user = new User();
             user.RoleID = 2;
-            user.UserName = "admin";
+            user.UserName = "admin" + System.Guid.NewGuid().ToString("N");
             user.UserPwd = "admin888";
             user.RealName = "张三";
             user.PostalCode = "100000";
             user.Phone = "123456789,2323423423423";
-            user.Email = "admin@126.com";
+            user.Email = user.UserName + "@126.com";
             user.Address = "示例省示例市示例区示例村示例205号";
             // RoleID 2 is an administrator role, and the password is as long as AdminUserPwdMinLength
-            // (8). This passes only the first time, while "admin" is unused.
+            // (8). The name and email are new on each run.
             int i = new UserBll().InsertUser(user);
             Assert.IsTrue(i == 1);
         }
@@ -234,8 +234,9 @@ namespace BookShopOnline.TestClass
             user.RealName = "张三2";
             user.PostalCode = "100002";
             user.Phone = "123456789,2323423423422";
-            // Changing to an unused email succeeds. It is user 1's, whose email no other test names.
-            user.Email = "demouser118@mail.example";
+            // Changing to an unused email, new on each run, succeeds. It is user 1's, whose email no
+            // other test names.
+            user.Email = System.Guid.NewGuid().ToString("N") + "@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号2";
             string email = "user1@mail.example";
             int i = new UserBll().UpdateUser(user, email);
