@@ -10,12 +10,12 @@ if ! command -v mono >/dev/null; then
 fi
 dotnet build BookShopOnline.slnx -c Release
 dotnet build stubs/SqlServer -c Release
-dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 51433 db/BookShopOnline.sql 005_BookShopOnlineTestClass/TestData.sql &
+dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 51433 db/BookShopOnline.sql BookShopOnline.TestClass/TestData.sql &
 server=$!
 trap 'kill $server' EXIT
 until (echo > /dev/tcp/127.0.0.1/51433) 2>/dev/null; do kill -0 $server; sleep 0.5; done
 case "${1:-test}" in
     test) mono "${NUGET_PACKAGES:-$HOME/.nuget/packages}/nunit.consolerunner/3.16.3/tools/nunit3-console.exe" \
-        005_BookShopOnlineTestClass/bin/Release/net48/BookShopOnline.TestClass.dll --noresult ;;
+        BookShopOnline.TestClass/bin/Release/net48/BookShopOnline.TestClass.dll --noresult ;;
     example) mono example/bin/Release/net48/Example.exe ;;
 esac
