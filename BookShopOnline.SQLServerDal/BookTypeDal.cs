@@ -85,8 +85,7 @@ namespace BookShopOnline.SQLServerDal
         public int UpdateBookType(BookType bookType)
         {
             string sql = "update [BookType] set [BookTypeName]=@BookTypeName,[ParentID]=@ParentID,[OrderBy]=@OrderBy where [BookTypeID]=@BookTypeID";
-            int result = SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, Parameters(bookType));
-            return result;
+            return SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, Parameters(bookType));
         }
 
         /// <summary>
@@ -95,8 +94,7 @@ namespace BookShopOnline.SQLServerDal
         public int DeleteBookType(int bookTypeID)
         {
             string sql = "delete from [BookType] where [BookTypeID]=@BookTypeID";
-            int result = SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, new SqlParameter("@BookTypeID", bookTypeID));
-            return result;
+            return SQLHelper.ExecuteNonQuery(Config.SQLServerConnStr, CommandType.Text, sql, new SqlParameter("@BookTypeID", bookTypeID));
         }
     }
 

@@ -43,8 +43,7 @@ namespace BookShopOnline.TestClass
             user.Phone = "123456789,2323423423423";
             user.Email = "demouser2@mail.example";
             user.Address = "示例省示例市示例区示例村示例205号";
-            // The username "demouser" is repeated here with a new email. The doc comment says
-            // email, but -2 is what a repeated name must return.
+            // The username "demouser" is repeated here with a new email, so -2 is returned.
             int i = new UserBll().InsertUser(user);
             Assert.IsTrue(i == -2);
         }
@@ -56,8 +55,7 @@ namespace BookShopOnline.TestClass
         {
             User user = new User();
             user.RoleID = 1;
-            // The name is new but the email is repeated. The doc comment says password, yet only
-            // the email collides, and -3 is expected.
+            // The name is new but the email is repeated, so -3 is returned.
             user.UserName = "demouser3";
             user.UserPwd = "12345";
             user.RealName = "张三";
